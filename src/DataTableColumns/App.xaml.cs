@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace DataTableColumns
+{
+    public partial class App : Application
+    {
+    }
+}
