@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Data;
 using Telerik.Windows.Controls;
