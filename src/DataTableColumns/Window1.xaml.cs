@@ -32,8 +32,7 @@ namespace DataTableColumns
             DataTable dataTable2 = this.GenerateColumnTypes();
             foreach (DataRow dataRow in dataTable2.Rows)
             {
-                bool flag = dataRow["Type"].ToString().Equals("string");
-                if (flag)
+                if (dataRow["Type"].ToString().Equals("string"))
                 {
                     this.GenerateTextBoxWPF(dataRow);
                 }
@@ -77,8 +76,7 @@ namespace DataTableColumns
             gridViewDataColumn.IsReadOnly = true;
             gridViewDataColumn.Width = Convert.ToInt32(dr["width"].ToString());
             this.dataGridView1.Columns.Add(gridViewDataColumn);
-            bool flag = dr["Visible"].ToString() == "1";
-            if (flag)
+            if (dr["Visible"].ToString() == "1")
             {
                 this.dataGridView1.Columns[this.dataGridView1.Columns.Count - 1].IsVisible = true;
                 return;
