@@ -29,8 +29,8 @@ namespace DataTableColumns
         protected void GenerateColumns(DataTable dataTable)
         {
             this.dataGridView1.Columns.Clear();
-            DataTable dataTable2 = this.GenerateColumnTypes();
-            foreach (DataRow dataRow in dataTable2.Rows)
+            DataTable columnTypes = this.GenerateColumnTypes();
+            foreach (DataRow dataRow in columnTypes.Rows)
             {
                 if (dataRow["Type"].ToString().Equals("string"))
                 {
