@@ -74,7 +74,7 @@ namespace DataTableColumns
             gridViewDataColumn.Header = dr["Caption"].ToString();
             gridViewDataColumn.DataMemberBinding = new Binding(dr["FieldID"].ToString());
             gridViewDataColumn.IsReadOnly = true;
-            gridViewDataColumn.Width = Convert.ToInt32(dr["width"].ToString());
+            gridViewDataColumn.Width = Convert.ToInt32(dr["Width"].ToString());
             this.dataGridView1.Columns.Add(gridViewDataColumn);
             if (dr["Visible"].ToString() == "1")
             {
